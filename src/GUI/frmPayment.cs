@@ -9,6 +9,7 @@ using Entity;
 using Entity.Accounting;
 using System.Drawing;
 using Entity.BankDevice;
+using VAT = DBL.VAT;
 
 namespace GUIPOS.GUI
 {

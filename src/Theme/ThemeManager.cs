@@ -7,7 +7,7 @@ namespace GUIPOS.Theme
     /// <summary>
     /// Recolours a form and all of its descendants from the current AppTheme values.
     /// </summary>
-    public static class ThemeManagerOrg
+    public static class ThemeManager
     {
         public static void Apply(Form f)
         {
