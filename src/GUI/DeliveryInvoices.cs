@@ -238,6 +238,8 @@ namespace GUIPOS.GUI
             BindingSource source = new BindingSource();
             source.DataSource = RepList;
             dgList.DataSource = source;
+            if (RepList.Count > 0)
+                FormatDG();
         }
 
         private void dgList_CellClick(object sender, DataGridViewCellEventArgs e)

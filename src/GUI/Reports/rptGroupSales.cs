@@ -77,10 +77,10 @@ namespace GUIPOS.GUI.Reports
             //*** 01- Make report Object
             rptStruct report = new rptThermalTemplate();
             ((PrintTable)report).dg = dtResult;
-            // strCasherNo and strDesc come from PreLang. For any Lang other than 'A' or 'E' they
+            // strCasherNo and strDate come from PreLang. For any Lang other than 'A' or 'E' they
             // stay empty, and the title keeps only the form text and machine value.
             report.ReportTitle = this.Text + " " + strCasherNo + " " + cSingletone.MCNO;
-            report.ReportPeriod = " " + strDesc + "  : " + lblDate.Text;
+            report.ReportPeriod = " " + strDate + "  : " + lblDate.Text;
             ((PrintTable)report).Raping_Column_INX = 0;
             report.Print();
 

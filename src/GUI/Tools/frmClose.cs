@@ -86,8 +86,8 @@ namespace GUIPOS.GUI.Tools
                     lblShiftNo.Visible = false;
                     break;
             }
-            Language();
             this.Option = Option;
+            Language();
         }
 
         private void frmCloseDay_Load(object sender , EventArgs e)
@@ -229,7 +229,7 @@ namespace GUIPOS.GUI.Tools
                     slblDate.Text = "التاريخ :";
                     slblMessage.Text = "هل انت متأكد سوف تقوم بإغلاق " +_strReport+ " ؟؟؟";
                     btnClose.Text = "إغلاق";
-                    this.Text = "إغلاق اليوم";
+                    this.Text = Option == 1 ? "إغلاق الشفت" : "إغلاق اليوم";
                     ckYes.Text = "نعم";
                     this.strOperation = "العملية";
                     this.strTotal = "المجموع";
@@ -257,7 +257,7 @@ namespace GUIPOS.GUI.Tools
                     slblDate.Text = "Date :";
                     slblMessage.Text = "Are you sure ,, You are going to Close this " + _strReport + " ...";
                     btnClose.Text = "Close";
-                    this.Text = "Close Day";
+                    this.Text = Option == 1 ? "Close Shift" : "Close Day";
                     ckYes.Text = "Yes";
                     this.strOperation = "Transaction";
                     this.strTotal = "Total";
