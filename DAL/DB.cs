@@ -58,11 +58,11 @@ namespace DAL
 
         /// <summary>
         /// Inserts the public properties of o that are columns of the table, leaving out the key
-        /// so that SQLite gives it; returns the new key.
+        /// so that SQLite gives it, and the null ones so that the column default applies; returns the new key.
         /// </summary>
         public static int Insert(string table, string key, object o)
         {
-            var cols = Columns(table, o).Where(c => c != key).ToList();
+            var cols = Columns(table, o).Where(c => c != key && o.GetType().GetProperty(c).GetValue(o, null) != null).ToList();
             return ToValue<int>(db.GetScalar(string.Format("INSERT INTO {0} ({1}) VALUES ({2}); SELECT last_insert_rowid();",
                 table, string.Join(",", cols), string.Join(",", cols.Select(c => "@" + c))), o));
         }

@@ -181,9 +181,9 @@ namespace DAL.Accounting
 {
     public class cReports
     {
-        // What the account gave (Dt) less what it received (Cr) over the year's headers up to ToDate.
-        const string Balance = "SELECT SUM(CASE WHEN Dt_Account_ID = @Account_ID THEN Transaction_Amount ELSE 0 END)" +
-            " - SUM(CASE WHEN Cr_Account_ID = @Account_ID THEN Transaction_Amount ELSE 0 END) FROM TransactionsHD" +
+        // What the account received (Cr, the debit side) less what it gave (Dt) over the year's headers up to ToDate.
+        const string Balance = "SELECT SUM(CASE WHEN Cr_Account_ID = @Account_ID THEN Transaction_Amount ELSE 0 END)" +
+            " - SUM(CASE WHEN Dt_Account_ID = @Account_ID THEN Transaction_Amount ELSE 0 END) FROM TransactionsHD" +
             " WHERE (Dt_Account_ID = @Account_ID OR Cr_Account_ID = @Account_ID) AND issyear = @issyear AND Transaction_Dates <= @ToDate";
 
         public decimal getBalance(Entity.Accounting.cAccounts acc, bool ACCSYSTEM, int issyear, int ToDate)

@@ -159,7 +159,7 @@ namespace GUIPOS.Tests
         }
 
         [Fact]
-        public void Balance_is_what_the_account_gave_less_what_it_received()
+        public void Balance_is_what_the_account_received_less_what_it_gave()
         {
             using (var t = new TestDb())
             {
@@ -170,8 +170,8 @@ namespace GUIPOS.Tests
                 var acc = new Entity.Accounting.cAccounts { Account_ID = 3 };
                 var rep = new DAL.Accounting.cReports();
 
-                Assert.Equal(20m, rep.getBalance(acc, false, 2024, 20240131));
-                Assert.Equal(-30m, rep.getBalance(acc, 7, false, 2024, 20240131));
+                Assert.Equal(-20m, rep.getBalance(acc, false, 2024, 20240131));
+                Assert.Equal(30m, rep.getBalance(acc, 7, false, 2024, 20240131));
                 Assert.Equal(0m, rep.getBalance(acc, 9, false, 2024, 20240131));
                 Assert.Equal(0m, rep.getBalance(acc, false, 2023, 20240131));
             }
