@@ -137,8 +137,6 @@ namespace GUIPOS.GUI
             lblUser.Text = strUser + cSingletone.UserInfo.Full_Name;
             lblDate.Text = strDate + string.Format("{0:####/##/##}", cSingletone.CurrDate);
             lblShift.Text = strShift + cSingletone.shift + " - " + strDay + cSingletone.shiftDAY;
-            // The spring label's width is worked out from the other labels' last widths.
-            statusStrip1.PerformLayout();
         }
 
         private void Open(Form frm)
