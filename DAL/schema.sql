@@ -35,11 +35,11 @@ CREATE TABLE IF NOT EXISTS Workers (Worker_ID INTEGER PRIMARY KEY, Worker_Name_A
 
 CREATE TABLE IF NOT EXISTS ItemGroups (Group_ID INTEGER PRIMARY KEY, Group_Name TEXT, Group_Eng_Name TEXT);
 
--- TAX1 and VAT: 1 when the item bears that tax.
+-- TAX1: 1 when the item bears TAX1.
 CREATE TABLE IF NOT EXISTS Items (
     Item_ID INTEGER PRIMARY KEY, Item_Code TEXT, ItemDescription TEXT, ItemDescription_En TEXT,
     UnitName TEXT, En_UnitName TEXT, Item_Price DECIMAL NOT NULL DEFAULT 0, Item_Min_Price DECIMAL NOT NULL DEFAULT 0,
-    Item_Cost DECIMAL NOT NULL DEFAULT 0, Item_Group INTEGER, TAX1 INTEGER NOT NULL DEFAULT 0, VAT INTEGER NOT NULL DEFAULT 1);
+    Item_Cost DECIMAL NOT NULL DEFAULT 0, Item_Group INTEGER, TAX1 INTEGER NOT NULL DEFAULT 0);
 
 -- Worker_ID: the driver of a NewOrder.
 CREATE TABLE IF NOT EXISTS TransactionsHD (

@@ -28,6 +28,18 @@ namespace GUIPOS.GUI
             this.btnCloseDay = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
             this.pnlSale = new System.Windows.Forms.Panel();
+            this.pnlItems = new System.Windows.Forms.FlowLayoutPanel();
+            this.dgInvoice = new System.Windows.Forms.DataGridView();
+            this.colItem = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pnlSaleButtons = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnPay = new System.Windows.Forms.Button();
+            this.btnView = new System.Windows.Forms.Button();
+            this.btnCustomer = new System.Windows.Forms.Button();
+            this.lblCustomer = new System.Windows.Forms.Label();
+            this.lblInvTotal = new System.Windows.Forms.Label();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lblMCNO = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblUser = new System.Windows.Forms.ToolStripStatusLabel();
@@ -35,6 +47,9 @@ namespace GUIPOS.GUI
             this.lblShift = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblMessage = new GUIPOS.ToolStripSpringLabel();
             this.pnlButtons.SuspendLayout();
+            this.pnlSale.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgInvoice)).BeginInit();
+            this.pnlSaleButtons.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -162,11 +177,125 @@ namespace GUIPOS.GUI
             // 
             // pnlSale
             // 
+            this.pnlSale.Controls.Add(this.pnlItems);
+            this.pnlSale.Controls.Add(this.pnlSaleButtons);
+            this.pnlSale.Controls.Add(this.dgInvoice);
             this.pnlSale.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlSale.Location = new System.Drawing.Point(0, 45);
             this.pnlSale.Name = "pnlSale";
             this.pnlSale.Size = new System.Drawing.Size(636, 433);
             this.pnlSale.TabIndex = 2;
+            // 
+            // pnlItems
+            // 
+            this.pnlItems.AutoScroll = true;
+            this.pnlItems.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlItems.Location = new System.Drawing.Point(0, 230);
+            this.pnlItems.Name = "pnlItems";
+            this.pnlItems.Size = new System.Drawing.Size(636, 203);
+            this.pnlItems.TabIndex = 2;
+            // 
+            // dgInvoice
+            // 
+            this.dgInvoice.AllowUserToAddRows = false;
+            this.dgInvoice.AllowUserToDeleteRows = false;
+            this.dgInvoice.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgInvoice.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colItem,
+            this.colQty,
+            this.colPrice,
+            this.colTotal});
+            this.dgInvoice.Dock = System.Windows.Forms.DockStyle.Top;
+            this.dgInvoice.Location = new System.Drawing.Point(0, 0);
+            this.dgInvoice.Name = "dgInvoice";
+            this.dgInvoice.ReadOnly = true;
+            this.dgInvoice.RowHeadersVisible = false;
+            this.dgInvoice.Size = new System.Drawing.Size(636, 180);
+            this.dgInvoice.TabIndex = 0;
+            // 
+            // colItem
+            // 
+            this.colItem.FillWeight = 250F;
+            this.colItem.HeaderText = "الصنف";
+            this.colItem.Name = "colItem";
+            // 
+            // colQty
+            // 
+            this.colQty.HeaderText = "الكمية";
+            this.colQty.Name = "colQty";
+            // 
+            // colPrice
+            // 
+            this.colPrice.HeaderText = "السعر";
+            this.colPrice.Name = "colPrice";
+            // 
+            // colTotal
+            // 
+            this.colTotal.HeaderText = "الإجمالي";
+            this.colTotal.Name = "colTotal";
+            // 
+            // pnlSaleButtons
+            // 
+            this.pnlSaleButtons.Controls.Add(this.btnPay);
+            this.pnlSaleButtons.Controls.Add(this.btnView);
+            this.pnlSaleButtons.Controls.Add(this.btnCustomer);
+            this.pnlSaleButtons.Controls.Add(this.lblCustomer);
+            this.pnlSaleButtons.Controls.Add(this.lblInvTotal);
+            this.pnlSaleButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlSaleButtons.Location = new System.Drawing.Point(0, 180);
+            this.pnlSaleButtons.Name = "pnlSaleButtons";
+            this.pnlSaleButtons.Size = new System.Drawing.Size(636, 50);
+            this.pnlSaleButtons.TabIndex = 1;
+            // 
+            // btnPay
+            // 
+            this.btnPay.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.btnPay.Image = global::GUIPOS.Properties.Resources.cash24;
+            this.btnPay.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnPay.Name = "btnPay";
+            this.btnPay.Size = new System.Drawing.Size(110, 40);
+            this.btnPay.TabIndex = 0;
+            this.btnPay.Text = "دفع";
+            this.btnPay.UseVisualStyleBackColor = false;
+            this.btnPay.Click += new System.EventHandler(this.btnPay_Click);
+            // 
+            // btnView
+            // 
+            this.btnView.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.btnView.Name = "btnView";
+            this.btnView.Size = new System.Drawing.Size(110, 40);
+            this.btnView.TabIndex = 1;
+            this.btnView.Text = "عرض";
+            this.btnView.UseVisualStyleBackColor = false;
+            this.btnView.Click += new System.EventHandler(this.btnView_Click);
+            // 
+            // btnCustomer
+            // 
+            this.btnCustomer.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
+            this.btnCustomer.Image = global::GUIPOS.Properties.Resources.search1;
+            this.btnCustomer.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnCustomer.Name = "btnCustomer";
+            this.btnCustomer.Size = new System.Drawing.Size(110, 40);
+            this.btnCustomer.TabIndex = 2;
+            this.btnCustomer.Text = "العميل";
+            this.btnCustomer.UseVisualStyleBackColor = false;
+            this.btnCustomer.Click += new System.EventHandler(this.btnCustomer_Click);
+            // 
+            // lblCustomer
+            // 
+            this.lblCustomer.Font = new System.Drawing.Font("Segoe UI", 11F);
+            this.lblCustomer.Name = "lblCustomer";
+            this.lblCustomer.Size = new System.Drawing.Size(130, 40);
+            this.lblCustomer.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // lblInvTotal
+            // 
+            this.lblInvTotal.Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
+            this.lblInvTotal.ForeColor = System.Drawing.Color.Maroon;
+            this.lblInvTotal.Name = "lblInvTotal";
+            this.lblInvTotal.Size = new System.Drawing.Size(150, 40);
+            this.lblInvTotal.Text = "0.00";
+            this.lblInvTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // statusStrip1
             // 
@@ -230,6 +359,9 @@ namespace GUIPOS.GUI
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.fmPOS_Load);
             this.pnlButtons.ResumeLayout(false);
+            this.pnlSale.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgInvoice)).EndInit();
+            this.pnlSaleButtons.ResumeLayout(false);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -250,6 +382,18 @@ namespace GUIPOS.GUI
         private System.Windows.Forms.Button btnCloseDay;
         private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.Panel pnlSale;
+        private System.Windows.Forms.FlowLayoutPanel pnlItems;
+        private System.Windows.Forms.DataGridView dgInvoice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colItem;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTotal;
+        private System.Windows.Forms.FlowLayoutPanel pnlSaleButtons;
+        private System.Windows.Forms.Button btnPay;
+        private System.Windows.Forms.Button btnView;
+        private System.Windows.Forms.Button btnCustomer;
+        private System.Windows.Forms.Label lblCustomer;
+        private System.Windows.Forms.Label lblInvTotal;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel lblMCNO;
         private System.Windows.Forms.ToolStripStatusLabel lblUser;

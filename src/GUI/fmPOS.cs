@@ -1,22 +1,28 @@
 using Entity;
+using Entity.Accounting;
 using GUIPOS.DBL;
 using GUIPOS.GUI.Reports;
 using GUIPOS.GUI.Tools;
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Common;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GUIPOS.GUI
 {
     /// <summary>
-    /// The main window: it opens the database, the settings and this till's session, and opens
-    /// the vouchers, delivery invoices, reports and closes. The middle (pnlSale) is kept for the sale.
+    /// The main window: it opens the database, the settings and this till's session, takes the
+    /// sale, and opens the vouchers, delivery invoices, reports and closes.
     /// </summary>
     public partial class fmPOS : ParentForm
     {
-        string strMCNO = "", strUser = "", strDate = "", strShift = "", strDay = "", strOpened = "";
+        string strMCNO = "", strUser = "", strDate = "", strShift = "", strDay = "", strOpened = "", strSaved = "";
+        List<TransactionDT> InvoiceItems = new List<TransactionDT>();
+        Customer SaleCustomer;
 
         public fmPOS()
         {
@@ -29,6 +35,7 @@ namespace GUIPOS.GUI
             Start(ConfigurationManager.ConnectionStrings["GUIPOS"].ConnectionString);
             PreLang();
             Show_Status();
+            Load_Items();
         }
 
         /// <summary>
@@ -112,12 +119,20 @@ namespace GUIPOS.GUI
                 this.btnCloseShift.Text = "Close Shift";
                 this.btnCloseDay.Text = "Close Day";
                 this.btnExit.Text = "Exit";
+                this.btnPay.Text = "Pay";
+                this.btnView.Text = "View";
+                this.btnCustomer.Text = "Customer";
+                this.colItem.HeaderText = "Item";
+                this.colQty.HeaderText = "Qty";
+                this.colPrice.HeaderText = "Price";
+                this.colTotal.HeaderText = "Total";
                 strMCNO = "Till : ";
                 strUser = "User : ";
                 strDate = "Date : ";
                 strShift = "Shift : ";
                 strDay = "Day : ";
                 strOpened = "Shift {0} of day {1} is open";
+                strSaved = "Invoice {0} saved";
             }
             else
             {
@@ -128,6 +143,7 @@ namespace GUIPOS.GUI
                 strShift = "الشفت : ";
                 strDay = "اليوم : ";
                 strOpened = "تم فتح الشفت {0} من اليوم {1}";
+                strSaved = "تم حفظ الفاتورة {0}";
             }
         }
 
@@ -160,6 +176,155 @@ namespace GUIPOS.GUI
                     Show_Message(string.Format(strOpened, cSingletone.shift, cSingletone.shiftDAY));
                 }
             }
+        }
+
+        private void Load_Items()
+        {
+            foreach (TransactionDT itm in new DAL.Items().List())
+            {
+                Button B = new Button();
+                B.Text = cSingletone.Lang == 'E' ? itm.ItemDescription_En : itm.ItemDescription;
+                B.Tag = itm.Item_ID;
+                B.Size = new Size(110, 60);
+                B.Click += new EventHandler(Item_Click);
+                pnlItems.Controls.Add(B);
+            }
+            GUIPOS.Theme.ThemeManager.Apply(pnlItems.Controls);
+        }
+
+        /// <summary>
+        /// Adds the item as a line of the invoice, or one more of it, with its TAX1 and VAT.
+        /// </summary>
+        private void Item_Click(object sender, EventArgs e)
+        {
+            int Item_ID = (int)((Button)sender).Tag;
+            TransactionDT line = InvoiceItems.Find(x => x.Item_ID == Item_ID);
+            if (line == null)
+            {
+                line = new DAL.Items().getItem(Item_ID);
+                line.INVLN = InvoiceItems.Count + 1;
+                line.Unit_Qty = 1;
+                InvoiceItems.Add(line);
+            }
+            line.Item_qty++;
+            line.Item_Total = line.Item_qty * line.Item_Price;
+            line.TAX1LIN = line.TAX1 > 0 ? line.Item_Total * global::DBL.TAX.get().Percentage / 100 : 0;
+            line.VATAMT = global::DBL.VAT.getVATAMT(line.Item_Total + line.TAX1LIN);
+            Show_Invoice();
+        }
+
+        private void Show_Invoice()
+        {
+            dgInvoice.Rows.Clear();
+            foreach (TransactionDT line in InvoiceItems)
+                dgInvoice.Rows.Add(cSingletone.Lang == 'E' ? line.ItemDescription_En : line.ItemDescription,
+                    line.Item_qty.ToString("0.##"), line.Item_Price.ToString("n"), line.Item_Total.ToString("n"));
+            lblInvTotal.Text = InvoiceItems.Sum(x => x.Item_Total + x.TAX1LIN + x.VATAMT).ToString("n");
+            lblCustomer.Text = SaleCustomer?.Customer_Name;
+        }
+
+        private void btnCustomer_Click(object sender, EventArgs e)
+        {
+            using (frmCustomerList frm = new frmCustomerList())
+            {
+                frm.ShowDialog();
+                if (frm.Selected_Customer != null && frm.Selected_Customer.Customer_ID > 0)
+                    SaleCustomer = frm.Selected_Customer;
+            }
+            Show_Invoice();
+        }
+
+        private void btnView_Click(object sender, EventArgs e)
+        {
+            Open(new frmViewInoice { lst = InvoiceItems });
+        }
+
+        /// <summary>
+        /// Pays the invoice; once frmPayment completes it, the sale is saved and a new invoice begins.
+        /// A cancelled payment keeps the invoice.
+        /// </summary>
+        private void btnPay_Click(object sender, EventArgs e)
+        {
+            if (InvoiceItems.Count == 0) return;
+            using (frmPayment frm = new frmPayment())
+            {
+                frm.InvoiceItems = InvoiceItems;
+                frm.Total = InvoiceItems.Sum(x => x.Item_Total);
+                frm.TAX1AMT = InvoiceItems.Sum(x => x.TAX1LIN);
+                frm.VATLIN = InvoiceItems.Sum(x => x.VATAMT);
+                frm.MOVMNT = (int)operation.Sale;
+                if (SaleCustomer != null)
+                {
+                    frm.CusAdvPayPromo = new DAL.PROMO.PROAdvPayCustomers().getActive(SaleCustomer.Customer_ID);
+                    // A customer who paid in ahead has a negative balance on the customers' account.
+                    cAccounts acc = new DAL.Accounting.Accounts().getAccount(new cAccounts { Account_Number = int.Parse(global::DBL.AppSetting.MCustAcc) });
+                    decimal balance = new DAL.Accounting.cReports().getBalance(acc, SaleCustomer.Customer_ID, global::DBL.AppSetting.ACCSYSTEM, cSingletone.issyear, cSingletone.CurrDate);
+                    if (balance < 0)
+                        frm.Customer_Debit_Amount = -balance;
+                }
+                frm.ShowDialog();
+                if (frm.CompleateProcee)
+                {
+                    int Transaction_No = Save_Sale(frm);
+                    InvoiceItems = new List<TransactionDT>();
+                    SaleCustomer = null;
+                    Show_Invoice();
+                    Show_Message(string.Format(strSaved, Transaction_No));
+                }
+            }
+        }
+
+        private int Save_Sale(frmPayment frm)
+        {
+            DAL.TransactionsHD hdDAL = new DAL.TransactionsHD();
+            DAL.TransactionsDT dtDAL = new DAL.TransactionsDT();
+            TransactionsHD hd = new TransactionsHD
+            {
+                issyear = cSingletone.issyear,
+                Operation_ID = (int)operation.Sale,
+                Book_ID = 1,
+                MCNO = cSingletone.MCNO,
+                Company_No = global::DBL.MCSetting.Company_NO,
+                Br_ID = global::DBL.AppSetting.BR_ID
+            };
+            hd.Transaction_No = hdDAL.getNewTransactionNO(hd);
+            hd.Transaction_Dates = cSingletone.CurrDate;
+            hd.Tim = DateTime.Now.ToString(global::DBL.AppSetting.TimFT);
+            hd.shift = cSingletone.shift;
+            hd.shiftDAY = cSingletone.shiftDAY;
+            hd.User_ID = cSingletone.UserID;
+            if (SaleCustomer != null)
+            {
+                hd.Customer_ID = SaleCustomer.Customer_ID;
+                hd.Customer_Name = SaleCustomer.Customer_Name;
+                hd.Customer_Mobile = SaleCustomer.Customer_Mobile;
+            }
+            hd.Transaction_Total = frm.Total;
+            hd.Discount = frm.Discount;
+            hd.DISTYPE = frm.DISTYPE;
+            hd.TAX1AMT = frm.TAX1AMTAfterDiscount;
+            hd.VATLIN = frm.VATLIN;
+            hd.Transaction_Amount = frm.Invoice_Net;
+            // The change given back comes out of the cash.
+            hd.Cash_Amount = frm.Cash - Math.Min(frm.Cash, Math.Max(0, frm.Rimining));
+            hd.Card_Amount = frm.Card;
+            hd.Transfare_Amount = frm.Transfare;
+            hd.Transfare_Ref = frm.Transfare_Ref;
+            hd.Cr_Account_ID = frm.Cr_Account_ID;
+            hd.IsPosted = true;
+            hd.Transaction_ID = hdDAL.Save(hd);
+            foreach (TransactionDT line in InvoiceItems)
+            {
+                line.Transaction_ID = hd.Transaction_ID;
+                line.INVNO = hd.Transaction_No;
+                line.Operation_ID = hd.Operation_ID;
+                line.ISSYEAR = hd.issyear;
+                line.ISSDAT = hd.Transaction_Dates;
+                line.WH_NO = global::DBL.AppSetting.WH_NO;
+                line.WH_DESC = global::DBL.AppSetting.WH_DESC;
+                dtDAL.Save(line);
+            }
+            return hd.Transaction_No;
         }
 
         private void btnReceipt_Click(object sender, EventArgs e)

@@ -13,7 +13,11 @@ namespace GUIPOS.Tests
     {
         public static T Get<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(form);
+            }
         }
 
         public static void Click(object form, string button)
