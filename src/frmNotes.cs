@@ -382,6 +382,8 @@ namespace GUIPOS
                                 });
                         }
                     }
+                    // The new voucher joins the range the browse buttons move over.
+                    this.UpdateMaxMin();
                     // The controls are locked after a successful save until New or Edit is used.
                     this.FControl(false);
                     base.Show_Message(this.strDoneMsg);
