@@ -313,6 +313,17 @@ namespace GUIPOS.GUI
             hd.Cr_Account_ID = frm.Cr_Account_ID;
             hd.IsPosted = true;
             hd.Transaction_ID = hdDAL.Save(hd);
+            // What the cash kept, the card and the transfer leave of the net was paid from the customer's
+            // credit: the customers' account receives it under the sale's number, an entry of no operation.
+            decimal credit = Math.Min(frm.Customer_Debit_Amount, hd.Transaction_Amount - hd.Cash_Amount - hd.Card_Amount - hd.Transfare_Amount);
+            if (credit > 0)
+            {
+                cAccounts acc = new DAL.Accounting.Accounts().getAccount(new cAccounts { Account_Number = int.Parse(global::DBL.AppSetting.MCustAcc) });
+                hdDAL.Save(new TransactionsHD { Transaction_No = hd.Transaction_No, issyear = hd.issyear, MCNO = hd.MCNO, Company_No = hd.Company_No,
+                    Br_ID = hd.Br_ID, Transaction_Dates = hd.Transaction_Dates, Tim = hd.Tim, shift = hd.shift, shiftDAY = hd.shiftDAY, User_ID = hd.User_ID,
+                    Customer_ID = hd.Customer_ID, Customer_Name = hd.Customer_Name, Transaction_Amount = credit,
+                    Cr_Account_ID = acc.Account_ID, Cr_Account_Name = acc.Account_Name, Cr_Account_NO = acc.Account_Number, IsPosted = true });
+            }
             foreach (TransactionDT line in InvoiceItems)
             {
                 line.Transaction_ID = hd.Transaction_ID;

@@ -92,6 +92,9 @@ namespace GUIPOS.Tests
                 Assert.Equal(new[] { 60m, 103.5m }, new[] { debit, net });
                 var hd = new DAL.TransactionsHD().getHD(App::GUIPOS.DBL.cSingletone.issyear, 1, 1, 1);
                 Assert.Equal(new object[] { 1, 43.5m, '%', 10m }, new object[] { hd.Customer_ID, hd.Cash_Amount, hd.DISTYPE, hd.Discount });
+                // The credit is used up: the customer's balance on the customers' account moves from -60 to 0.
+                var acc = new DAL.Accounting.Accounts().getAccount(new Entity.Accounting.cAccounts { Account_Number = 1201 });
+                Assert.Equal(0m, new DAL.Accounting.cReports().getBalance(acc, 1, false, hd.issyear, hd.Transaction_Dates));
                 pos.Close();
             }
         }
