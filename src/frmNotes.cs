@@ -461,9 +461,9 @@ namespace GUIPOS
 
             this.hdObj.Transaction_No = int.Parse(this.txtTransactionNo.Text);
             this.hdObj.Transaction_Title = this.txtTitle.Text;
-            // decimal.Parse throws on text that is not a number, such as an empty box. The "n"
-            // format written by getObject parses back, since thousands separators are allowed. For
-            // example, 1234.5 shows as "1,234.50" and reads back as 1234.50.
+            // FValidate has checked that the amount is a number. The "n" format written by
+            // getObject parses back, since thousands separators are allowed. For example, 1234.5
+            // shows as "1,234.50" and reads back as 1234.50.
             this.hdObj.Transaction_Total = decimal.Parse(this.txtAmount.Text);
             this.hdObj.Transaction_Amount = decimal.Parse(this.txtAmount.Text);
             this.hdObj.Cash_Amount = decimal.Parse(this.txtAmount.Text);
@@ -1157,8 +1157,9 @@ namespace GUIPOS
         {
             int num = 0;
             num += this.tooObj.Validate_Control(this.txtAccountName);
-            // The account number must pass as a decimal value.
+            // The account number and the amount must pass as decimal values.
             num += this.tooObj.Validate_Control_Decemal(this.txtAccount_Number);
+            num += this.tooObj.Validate_Control_Decemal(this.txtAmount);
             if (this.pnlPayment.Visible)
             {
                 num += this.tooObj.Validate_Control(this.cmbMethods);

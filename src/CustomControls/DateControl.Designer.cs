@@ -34,6 +34,7 @@ namespace CustomControls
             this.txtDay.Tag = "dd";
             this.txtDay.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtDay.Leave += new System.EventHandler(this.Validate_Control);
+            this.txtDay.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Only_Number);
             // 
             // txtMonth
             // 
@@ -47,6 +48,7 @@ namespace CustomControls
             this.txtMonth.Tag = "MM";
             this.txtMonth.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtMonth.Leave += new System.EventHandler(this.Validate_Control);
+            this.txtMonth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Only_Number);
             // 
             // txtYear
             // 
@@ -60,6 +62,7 @@ namespace CustomControls
             this.txtYear.Tag = "yyyy";
             this.txtYear.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtYear.Leave += new System.EventHandler(this.Validate_Control);
+            this.txtYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Only_Number);
             // 
             // DateControl
             // 

@@ -148,6 +148,12 @@ namespace GUIPOS.GUI
             int TrID = 0;
             int INVNO = 0;
 
+            // No driver chosen, or a driver with no open order: there is no row to close.
+            if (dgList.CurrentCell == null)
+            {
+                lblMessage.Text = strSelectWorker;
+                return;
+            }
             int.TryParse(dgList["TrID", dgList.CurrentCell.RowIndex].Value.ToString(), out TrID);
             int.TryParse(dgList["INVNO", dgList.CurrentCell.RowIndex].Value.ToString(), out INVNO);
 
@@ -155,13 +161,13 @@ namespace GUIPOS.GUI
             // clears it instead.
             if (TrID > 0)
             {
-                // Validation reads txtTotal as the last grid click left it, before the lines below
-                // refresh it from the current row.
+                // Validation reads txtTotal from the current row, which an arrow key may have moved
+                // since the last grid click.
+                txtTotal.Text = dgList["Amount", dgList.CurrentCell.RowIndex].Value.ToString();
                 if (FValidate())
                 {
                     gbDetails.Enabled = true;
                     txtINVNO.Text = dgList["INVNO", dgList.CurrentCell.RowIndex].Value.ToString();
-                    txtTotal.Text = dgList["Amount", dgList.CurrentCell.RowIndex].Value.ToString();
                     txtINVNO.Text = dgList["INVNO", dgList.CurrentCell.RowIndex].Value.ToString();
 
                     CreateInvoice(TrID,INVNO);
@@ -274,8 +280,9 @@ namespace GUIPOS.GUI
 
             decimal.TryParse(txtCASH.Text, out Cash);
             decimal.TryParse(txtCARD.Text, out Card);
-            // txtTotal holds the "n"-formatted amount from the last grid click, for example
-            // "1,250.00". The default decimal parse accepts the group separator.
+            // txtTotal holds the current row's amount, written by btnCreateInvoice_Click. A grid
+            // click writes it "n"-formatted, for example "1,250.00"; the default decimal parse
+            // accepts the group separator.
             decimal.TryParse(txtTotal.Text, out Total);
 
             // A shortfall under 1 is accepted and overpayment always passes. For a total of 50.00,

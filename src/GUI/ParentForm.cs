@@ -30,8 +30,9 @@ namespace GUIPOS.GUI
         {
             ThemeManager.Apply(this);
             // Stops the form from shrinking below its controls. For example, a control with Right
-            // 460, Margin.Right 3 and form Padding.Left 0 gives a width of 463.
-            MinimumSize = GetPreferredClientSize(this).ToSize();
+            // 460, Margin.Right 3 and form Padding.Right 0 gives a client width of 463, to which
+            // the window's borders are added.
+            MinimumSize = SizeFromClientSize(GetPreferredClientSize(this).ToSize());
         }
 
         protected void Change_Layout()
@@ -92,8 +93,8 @@ namespace GUIPOS.GUI
                 maxBottom = Math.Max(maxBottom, c.Bottom + c.Margin.Bottom);
             }
 
-            maxRight += root.Padding.Left;
-            maxBottom += root.Padding.Top;
+            maxRight += root.Padding.Right;
+            maxBottom += root.Padding.Bottom;
 
             return new SizeF(maxRight, maxBottom);
         }

@@ -344,6 +344,9 @@ namespace GUIPOS.GUI
                 DISTYPE = PRO.PC_Disc_Type;
                 lblDiscType.Text = PRO.PC_Disc_Type.ToString();
                 txtDiscount.Text = PRO.PC_Disc_Amount.ToString();
+                // A manual discount of the same figure leaves the text as it was and raises no
+                // TextChanged, so the code's groups and type are applied here.
+                Calcloate();
                 string txt = string.Format("{0} - {1} {2}", PRO.PC_DESC, PRO.PC_Disc_Amount, PRO.PC_Disc_Type);
                 lblProDesc.Text = txt;
                 Foucus_Payment_Field();
@@ -426,9 +429,9 @@ namespace GUIPOS.GUI
                 if (string.IsNullOrEmpty(DiscountGroupsStr))
                     return true;
                 string[] DiscountGroups = DiscountGroupsStr.Split(',');
-                // Groups are matched as text here. Entries must therefore be written exactly as
-                // the group number, with no spaces, for an item to be included.
-                if (DiscountGroups.Contains<string>("" + itm.Item_Group))
+                // Groups are matched by number, as AllowedDiscountTotat counts them, so "1, 3"
+                // includes group 3.
+                if (DiscountGroups.Any(grp => int.Parse(grp) == itm.Item_Group))
                     Include = true;
                 else
                     Include = false;
@@ -601,10 +604,12 @@ namespace GUIPOS.GUI
                         // Allowed_Discount_By_Group. For example, 20 off an eligible 200 gives
                         // 0.1, so a row of 2 × 50 drops from 100 to 90 and Item_Discount becomes 5
                         // per unit. Rows outside the promo groups keep their full amount, and
-                        // their Item_Discount is not touched.
+                        // their Item_Discount is cleared of any earlier pass.
                         item.Item_Discount = item.Item_Price * DiscountPerRow;
                         _RowsTotalBeforDisc -= _RowsTotalBeforDisc * DiscountPerRow;
                     }
+                    else
+                        item.Item_Discount = 0;
                     TotalRowsAfterDiscount += _RowsTotalBeforDisc;
                     if (item.TAX1 > 0)
                     {
@@ -661,6 +666,7 @@ namespace GUIPOS.GUI
             autoDisc.ShowDialog();
             if (autoDisc.AutoDiscount > 0)
                 txtDiscount.Text = autoDisc.AutoDiscount.ToString();
+            autoDisc.Dispose();
         }
 
         /// <summary>
@@ -765,6 +771,10 @@ namespace GUIPOS.GUI
         {
             Button buttonSender = (Button)sender;
             // The button's Tag holds the BankDevice it was built for.
+            // A device without an account of its own posts to the bank settings, so they are
+            // checked as for a transfer.
+            if (((BankDevice)buttonSender.Tag).AccID == 0 && !Check_Bank_Setting())
+                return;
             ActiveBankDevice = (BankDevice)buttonSender.Tag;
             txtCard.Text = "0";
             txtCash.Text = "0";

@@ -59,7 +59,8 @@ namespace GUIPOS.Theme
             foreach (Control ctrl in controls)
             {
                 // Containers
-                if (ctrl is Panel || ctrl is FlowLayoutPanel || ctrl is TableLayoutPanel || ctrl is GroupBox)
+                // A TabPage is a Panel too; it keeps the card colour its TabControl gives it.
+                if (ctrl is Panel && !(ctrl is TabPage) || ctrl is FlowLayoutPanel || ctrl is TableLayoutPanel || ctrl is GroupBox)
                 {
                     ctrl.BackColor = AppTheme.Primary;
                     ctrl.ForeColor = AppTheme.Text;
@@ -83,9 +84,11 @@ namespace GUIPOS.Theme
                     // with GDI+.
                     btn.UseCompatibleTextRendering = true;
                     // The handlers read AppTheme when the mouse moves, so hover colours follow a
-                    // later theme change. Each call adds one more handler pair.
-                    btn.MouseEnter += (s, e) => btn.BackColor = AppTheme.Accent;
-                    btn.MouseLeave += (s, e) => btn.BackColor = AppTheme.Card;
+                    // later theme change. They are taken off first, so a button has one pair.
+                    btn.MouseEnter -= Button_MouseEnter;
+                    btn.MouseLeave -= Button_MouseLeave;
+                    btn.MouseEnter += Button_MouseEnter;
+                    btn.MouseLeave += Button_MouseLeave;
                 }
                 else if (ctrl is TextBox tb)
                 {
@@ -144,6 +147,14 @@ namespace GUIPOS.Theme
                 // Recursive on any child controls
                 if (ctrl.HasChildren) ApplyRecursive(ctrl.Controls);
             }
+        }
+        private static void Button_MouseEnter(object sender, System.EventArgs e)
+        {
+            ((Control)sender).BackColor = AppTheme.Accent;
+        }
+        private static void Button_MouseLeave(object sender, System.EventArgs e)
+        {
+            ((Control)sender).BackColor = AppTheme.Card;
         }
         private static void StyleStatusStrip(StatusStrip s)
         {

@@ -154,7 +154,10 @@ namespace GUIPOS.Tests
                 using (var pos = Start())
                     Dialog<frmNotes>(() => UI.Click(pos, "btnReceipt"), f =>
                     {
-                        Receipt(f, "عميل مقدم", "200", 0, "first");
+                        // Without an amount nothing is saved.
+                        Receipt(f, "عميل مقدم", "", 0, "first");
+                        UI.Click(f, "btnSave");
+                        UI.Type(f, "txtAmount", "200");
                         UI.Click(f, "btnSave");
                         Assert.Equal(new[] { "200.00 ر.س", "دائن" }, Shown(f, "txtAccountBalance", "lblBalanceState"));
 
@@ -228,7 +231,7 @@ namespace GUIPOS.Tests
         {
             using (var t = TestDb.AtProgram())
             {
-                t.db.Execute("INSERT INTO Workers VALUES (1, 'سائق', 'Driver', 2), (2, 'طاهي', 'Cook', 1)");
+                t.db.Execute("INSERT INTO Workers VALUES (1, 'سائق', 'Driver', 2), (2, 'طاهي', 'Cook', 1), (3, 'سائق ٢', 'Driver 2', 2)");
                 var o1 = Header(new Entity.TransactionsHD { Operation_ID = 3, Transaction_No = 1, Transaction_Amount = 50 });
                 Line(o1, 1, 1, 2, 10);
                 Line(o1, 2, 1, 1, 30);
@@ -238,15 +241,22 @@ namespace GUIPOS.Tests
                     Dialog<DeliveryInvoices>(() => UI.Click(pos, "btnDelivery"), f =>
                     {
                         var drivers = UI.Get<FlowLayoutPanel>(f, "pnlDrivers").Controls.OfType<Button>().ToList();
-                        Assert.Equal(new[] { "سائق" }, drivers.Select(b => b.Text));
+                        Assert.Equal(new[] { "سائق", "سائق ٢" }, drivers.Select(b => b.Text));
                         drivers[0].PerformClick();
                         DataGridView g = UI.Get<DataGridView>(f, "dgList");
                         Assert.Equal(new decimal[] { 1, 50, 2, 80 }, Cells(g, "INVNO", "Amount"));
                         Assert.Equal("130.00", UI.Get<TextBox>(f, "txtTotalInvoice").Text);
 
                         // A payment short by 1 or more is refused; by less, accepted.
+                        Action clickRow = () => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { EventArgs.Empty });
                         g.CurrentCell = g["INVNO", 0];
-                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { EventArgs.Empty });
+                        clickRow();
+                        // An arrow key moves to the next order without a click: its own amount counts.
+                        g.CurrentCell = g["INVNO", 1];
+                        UI.Type(f, "txtCASH", "50");
+                        UI.Click(f, "btnCreateInvoice");
+                        Assert.Equal(new decimal[] { 1, 2 }, Cells(g, "INVNO"));
+                        g.CurrentCell = g["INVNO", 0];
                         UI.Type(f, "txtCASH", "30");
                         UI.Type(f, "txtCARD", "19");
                         UI.Click(f, "btnCreateInvoice");
@@ -258,6 +268,12 @@ namespace GUIPOS.Tests
                         Assert.Equal(new decimal[] { 2, 80 }, Cells(g, "INVNO", "Amount"));
                         Assert.Equal(new[] { false, false }, new[] { g.Columns["TrID"].Visible, g.Columns["ISSDAT"].Visible });
                         Assert.Equal(new[] { "الرقم", "الوقت", "الإجمالي" }, new[] { "INVNO", "TIM", "Amount" }.Select(c => g.Columns[c].HeaderText));
+
+                        // A driver with no open order, chosen after a row of another.
+                        clickRow();
+                        drivers[1].PerformClick();
+                        UI.Click(f, "btnCreateInvoice");
+                        Assert.Equal("الرجاء تحديد سائق التوصيل", UI.Get<ToolStripStatusLabel>(f, "lblMessage").Text);
                     });
 
                 Assert.Equal(new decimal[] { 1, 30, 19.5m, 50, 1 }, Nums(t, "SELECT Transaction_No, Cash_Amount, Card_Amount," +

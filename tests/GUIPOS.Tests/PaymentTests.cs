@@ -123,9 +123,12 @@ namespace GUIPOS.Tests
             AppSetting.DISCTYPE = '=';
             t.db.Execute("INSERT INTO PROMOCODE (PC_CODE, PC_DESC, PC_Disc_Type, PC_Disc_Amount, Groups, S_Date, E_Date) VALUES (@c, 'G', '%', 10, '1,3', @s, @e)",
                 new { c = "G10", s = Today - 1, e = Today + 10000 });
-            // At their minimum prices: a promo code may go below them.
-            TransactionDT g1 = Line(50, 50, 2, 1), g2 = Line(300, 300, 1, 2), g3 = Line(100, 100, 1, 3);
+            // At their minimum prices but g2: a promo code may go below them.
+            TransactionDT g1 = Line(50, 50, 2, 1), g2 = Line(300, 200, 1, 2), g3 = Line(100, 100, 1, 3);
             frmPayment frm = Show(null, g1, g2, g3);
+            // A manual discount first, of the code's own figure, which the code then replaces.
+            UI.Type(frm, "txtDiscount", "10");
+            Assert.Equal(6m, g2.Item_Discount);
 
             UI.Type(frm, "txtProCode", "G10");
             UI.Click(frm, "btnProFind");
@@ -256,6 +259,16 @@ namespace GUIPOS.Tests
 
             UI.Type(frm, "txtCash", "115");
             UI.Click(frm, "btnPyTransfare");
+            Assert.Contains("حساب البنك", Message(frm));
+            Assert.False(UI.Get<Panel>(frm, "pnlTransfare").Visible);
+            Assert.Equal("115", UI.Get<TextBox>(frm, "txtCash").Text);
+
+            // A device without an account of its own needs the bank settings too.
+            t.db.Execute("INSERT INTO BankDevice (DeviceName, AccID, IsActive) VALUES ('Wallet', 0, 1)");
+            frm = Show(null, Line(100, 100, 1));
+            UI.Type(frm, "txtCash", "115");
+            using (var dd = (ToolStripDropDown)Call(frm, "CreateButtonsDropDown", UI.Get<Button>(frm, "btnPyOther")))
+                Call(frm, "Btn_Click", ((ToolStripControlHost)dd.Items[0]).Control.Controls[0], EventArgs.Empty);
             Assert.Contains("حساب البنك", Message(frm));
             Assert.False(UI.Get<Panel>(frm, "pnlTransfare").Visible);
             Assert.Equal("115", UI.Get<TextBox>(frm, "txtCash").Text);
