@@ -102,9 +102,9 @@ namespace GUIPOS
             {
                 this.CustObj = list.Selected_Customer;
                 this.txtCustomer.Text = list.Selected_Customer.Customer_Name;
-                // The balance is shown only for operation 5. It uses the account currently held in
-                // AccObj.
-                if (this.MOVMNT == 5.0M && this.CustObj!=null)
+                // The balance is shown only for a receipt voucher. It uses the account currently
+                // held in AccObj.
+                if (this.MOVMNT == (int)operation.ReceiptVoucher && this.CustObj!=null)
                     this.getAccountBalance(this.AccObj.Account_ID, cSingletone.CurrDate, this.CustObj.Customer_ID);
             }
         }
@@ -112,7 +112,7 @@ namespace GUIPOS
         private void btnListAccount_Click(object sender, EventArgs e)
         {
            
-            if (this.MOVMNT == 6M)
+            if (this.MOVMNT == (int)operation.PaymentVoucher)
             {
                 frmAccountList list = new frmAccountList();
                 list.Account_Desc = this.ACC_DESC;
@@ -278,9 +278,9 @@ namespace GUIPOS
         public void FNew()
         {
             this.FClear();
-            // Operation 6 asks for an account description first. btnListAccount then passes it to
-            // the account list as a filter.
-            if (this.MOVMNT == 6M)
+            // A payment voucher asks for an account description first. btnListAccount then
+            // passes it to the account list as a filter.
+            if (this.MOVMNT == (int)operation.PaymentVoucher)
             {
                 frmAccountDesc desc = new frmAccountDesc();
                 desc.ShowDialog();
@@ -350,9 +350,9 @@ namespace GUIPOS
                 // Save returns the stored ID. Anything not above zero is treated as failure: the
                 // error message is shown and the controls stay editable.
                 this.hdObj.Transaction_ID = this.hdDAL.Save(this.hdObj);
-                if (this.hdObj.Transaction_ID > 0M)
+                if (this.hdObj.Transaction_ID > 0)
                 {
-                    if (this.MOVMNT == 5)
+                    if (this.MOVMNT == (int)operation.ReceiptVoucher)
                     {
                         //فحص هل العميل عليه فاتوره البيع الدفع المستقبلي
                         getAccountBalance(hdObj.Dt_Account_ID, cSingletone.CurrDate, this.hdObj.Customer_ID);
@@ -404,7 +404,7 @@ namespace GUIPOS
             this.dt.setTime(this.hdObj.Tim);
             this.AccObj = new Entity.Accounting.cAccounts();
 
-            if (this.MOVMNT == 5)
+            if (this.MOVMNT == (int)operation.ReceiptVoucher)
             {
                 this.AccObj.Account_ID = this.hdObj.Dt_Account_ID;
                 this.AccObj.Account_Name = this.hdObj.Dt_Account_Name;
@@ -417,7 +417,7 @@ namespace GUIPOS
                 else
                     this.cmbMethods.SelectedValue = 1;
             }
-            else if (this.MOVMNT == 6)
+            else if (this.MOVMNT == (int)operation.PaymentVoucher)
             {
                 this.AccObj.Account_ID = this.hdObj.Cr_Account_ID;
                 this.AccObj.Account_Name = this.hdObj.Cr_Account_Name;
@@ -564,9 +564,9 @@ namespace GUIPOS
             else
                 this.lblTitle.Text = this.MOVMNTOBJ.Operation_Ar_Name;
             this.Text = this.lblTitle.Text;
-            // The payment method panel is shown only for operation 5. FValidate checks the combo
-            // only while this panel is visible.
-            if (MOVMNT == 5)
+            // The payment method panel is shown only for a receipt voucher. FValidate checks the
+            // combo only while this panel is visible.
+            if (MOVMNT == (int)operation.ReceiptVoucher)
                 pnlPayment.Visible = true;
             else
                 pnlPayment.Visible = false;

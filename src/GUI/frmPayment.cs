@@ -78,9 +78,9 @@ namespace GUIPOS.GUI
             else
                 pnlTAX1.Visible = false;
             change_Lang();
-            // For MOVMNT 7 without a saved reservation number, the payment panel is hidden.
-            // btnAccepts also skips the coverage check for MOVMNT 7.
-            if (MOVMNT == 7 && (ResObj == null || ResObj.Reservation_No == 0))
+            // For a reservation without a saved reservation number, the payment panel is hidden.
+            // btnAccepts also skips the coverage check for a reservation.
+            if (MOVMNT == (int)operation.Reservation && (ResObj == null || ResObj.Reservation_No == 0))
                 pnlPayment.Visible = false;
 
             // An advance-payment promo forces a percentage discount and locks the discount box.
@@ -163,9 +163,9 @@ namespace GUIPOS.GUI
         private void btnAccepts_Click(object sender, EventArgs e)
         {
             // Payments plus customer credit must reach the net, rounded to
-            // AppSetting.TotalRounding, unless this is a reservation or MOVMNT 7. Otherwise the
-            // click does nothing and shows no message.
-            if (!isRes && MOVMNT != 7 && Cash + Card + Transfare + Customer_Debit_Amount < Math.Round(Invoice_Net,AppSetting.TotalRounding))
+            // AppSetting.TotalRounding, unless this is a reservation (isRes, or MOVMNT). Otherwise
+            // the click does nothing and shows no message.
+            if (!isRes && MOVMNT != (int)operation.Reservation && Cash + Card + Transfare + Customer_Debit_Amount < Math.Round(Invoice_Net,AppSetting.TotalRounding))
                 return;
            
 
