@@ -15,7 +15,7 @@ namespace GUIPOS
         [STAThread]
         static void Main()
         {
-            var loaded = AppFontManager.LoadAllFromAppFonts();
+            AppFontManager.LoadAllFromAppFonts();
             Application.ApplicationExit += (_, __) => AppFontManager.UnloadAll();
             AppSetting.custTheme = true;
             AppCustTheme.Load_App_Theams();

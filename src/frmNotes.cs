@@ -130,7 +130,6 @@ namespace GUIPOS
                 else
                 {
                     DAL.Accounting.Accounts tree = new DAL.Accounting.Accounts();
-                    int invAccNumber = int.Parse(global::DBL.AppSetting.MCustAcc);
                     cAccounts cAccounts = tree.getAccount(new cAccounts() { Account_Number = int.Parse(global::DBL.AppSetting.MCustAcc) });
 
                     if (cAccounts != null && cAccounts.Account_ID > 0)
@@ -292,7 +291,6 @@ namespace GUIPOS
                 // Other operations take their account from the MCustAcc setting. The customer
                 // panel is shown only if that account exists.
                 DAL.Accounting.Accounts tree = new DAL.Accounting.Accounts();
-                int invAccNumber = int.Parse(global::DBL.AppSetting.MCustAcc);
                 cAccounts cAccounts = tree.getAccount(new cAccounts() { Account_Number = int.Parse(global::DBL.AppSetting.MCustAcc) });
 
                 if (cAccounts != null && cAccounts.Account_ID > 0)
@@ -596,9 +594,7 @@ namespace GUIPOS
             // char.Parse throws unless Account_State is exactly one character.
             this.AccountState = char.Parse(A.Account_State);
             global::DBL.CurrancyTools.setCurrSymbole();
-            string BalanceState = "";
-            BalanceState = global::DBL.Tools.Accounting.getBalanceDesc('-', AccountBalance);
-            this.lblBalanceState.Text = BalanceState;
+            this.lblBalanceState.Text = global::DBL.Tools.Accounting.getBalanceDesc('-', AccountBalance);
             // The box always shows the magnitude, and the sign is carried by the state label. A
             // balance of -150 shows as 150.
             if (AccountBalance < 0)

@@ -86,9 +86,6 @@ namespace GUIPOS.GUI
 
             foreach (Control c in root.Controls)
             {
-                var ps = c.PreferredSize;
-
-
                 maxRight = Math.Max(maxRight, c.Right + c.Margin.Right);
                 maxBottom = Math.Max(maxBottom, c.Bottom + c.Margin.Bottom);
             }

@@ -347,8 +347,7 @@ namespace GUIPOS.GUI
                 // A manual discount of the same figure leaves the text as it was and raises no
                 // TextChanged, so the code's groups and type are applied here.
                 Calcloate();
-                string txt = string.Format("{0} - {1} {2}", PRO.PC_DESC, PRO.PC_Disc_Amount, PRO.PC_Disc_Type);
-                lblProDesc.Text = txt;
+                lblProDesc.Text = string.Format("{0} - {1} {2}", PRO.PC_DESC, PRO.PC_Disc_Amount, PRO.PC_Disc_Type);
                 Foucus_Payment_Field();
             }
             else
@@ -361,9 +360,7 @@ namespace GUIPOS.GUI
         {
             int Count_Error = 0;
             Decimal Card = 0;
-            Decimal Cash = 0;
             Decimal.TryParse(txtCard.Text, out Card);
-            Decimal.TryParse(txtCash.Text, out Cash);
             Decimal _invoice_Net = Math.Round(Invoice_Net, AppSetting.TotalRounding);
             Decimal _paid = this.Cash + this.Card + this.Customer_Debit_Amount;
             // The card check reads the card text box, while the change check below uses the Cash
@@ -586,14 +583,12 @@ namespace GUIPOS.GUI
                 Decimal _TotalRowsBeforeDisc = 0;
                 Decimal _TotalRowsAfteDiscAndVAT = 0;
                 Decimal _RowsTotalBeforDisc = 0;
-                Decimal _RowsTotalAfteDiscount = 0;
                 Decimal _RowTAX1Am = 0;
                 Decimal _RowAmtVAt = 0;
                
                 foreach (TransactionDT item in InvoiceItems)
                 {
                     _RowsTotalBeforDisc = 0;
-                    _RowsTotalAfteDiscount = 0;
                     _RowAmtVAt = 0;
                     _RowTAX1Am = 0;
                     _RowsTotalBeforDisc = item.Item_qty * item.Item_Price;

@@ -43,8 +43,6 @@ namespace GUIPOS.DBL.Printing
         {
             StringFormat SF1 = new StringFormat();
             SF1.Alignment = StringAlignment.Center;
-            StringFormat SF3 = new StringFormat();
-            SF3.Alignment = StringAlignment.Far;
             int YAx = 10;
             Image simg=null;
             // A failure loading the logo is swallowed here, so the thermal header still prints the
@@ -81,8 +79,6 @@ namespace GUIPOS.DBL.Printing
         }
         void Print_A4_Header(PrintPageEventArgs e)
         {
-            StringFormat SF1 = new StringFormat();
-            SF1.Alignment = StringAlignment.Center;
             StringFormat SF3 = new StringFormat();
             SF3.Alignment = StringAlignment.Far;
 
@@ -122,8 +118,6 @@ namespace GUIPOS.DBL.Printing
         void Print_A4_Header_Landscap(PrintPageEventArgs e)
         {
 
-            StringFormat SF1 = new StringFormat();
-            SF1.Alignment = StringAlignment.Center;
             StringFormat SF3 = new StringFormat();
             SF3.Alignment = StringAlignment.Far;
 
