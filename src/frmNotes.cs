@@ -56,7 +56,7 @@ namespace GUIPOS
         public frmNotes(int MOVMNT)
         {
             this.InitializeComponent();
-            base.au = this.lblMessage;
+            base.lblStatus = this.lblMessage;
             this.MOVMNT = MOVMNT;
             // The operation details are loaded here because Load uses them for the form title.
             this.MOVMNTOBJ = this.opDAL.getDetails(MOVMNT);

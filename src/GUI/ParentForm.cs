@@ -8,8 +8,8 @@ namespace GUIPOS.GUI
 {
     public class ParentForm : Form
     {
-        protected ToolStripLabel au;
-        private Timer tr;
+        protected ToolStripLabel lblStatus;
+        private Timer tmrStatus;
         private IContainer components = null;
 
         public ParentForm()
@@ -41,25 +41,25 @@ namespace GUIPOS.GUI
         }
 
         /// <summary>
-        /// Does nothing unless a derived form has set au. The text is cleared when the timer ticks,
-        /// after 3000 ms.
+        /// Does nothing unless a derived form has set lblStatus. The text is cleared when the timer
+        /// ticks, after 3000 ms.
         /// </summary>
         protected void Show_Message(string Message)
         {
-            if (au != null)
+            if (lblStatus != null)
             {
-                au.Text = Message;
-                tr.Enabled = true;
+                lblStatus.Text = Message;
+                tmrStatus.Enabled = true;
             }
         }
 
-        private void tr_Tick(object sender, EventArgs e)
+        private void tmrStatus_Tick(object sender, EventArgs e)
         {
-            if (au != null)
-                au.Text = "";
+            if (lblStatus != null)
+                lblStatus.Text = "";
 
             // The timer switches itself off after one tick, so each message is cleared once.
-            tr.Enabled = false;
+            tmrStatus.Enabled = false;
         }
 
         protected override void OnFontChanged(EventArgs e)
@@ -108,10 +108,10 @@ namespace GUIPOS.GUI
         private void InitializeComponent()
         {
             components = new Container();
-            tr = new Timer(components);
+            tmrStatus = new Timer(components);
             SuspendLayout();
-            tr.Interval = 3000;
-            tr.Tick += new EventHandler(tr_Tick);
+            tmrStatus.Interval = 3000;
+            tmrStatus.Tick += new EventHandler(tmrStatus_Tick);
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.LightYellow;

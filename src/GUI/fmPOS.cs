@@ -27,7 +27,7 @@ namespace GUIPOS.GUI
         public fmPOS()
         {
             InitializeComponent();
-            base.au = this.lblMessage;
+            base.lblStatus = this.lblMessage;
         }
 
         private void fmPOS_Load(object sender, EventArgs e)

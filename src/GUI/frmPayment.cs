@@ -46,14 +46,14 @@ namespace GUIPOS.GUI
         {
 
             InitializeComponent();
-            base.au = this.lblMessage;
+            base.lblStatus = this.lblMessage;
             RightToLeftLayout = false;
         }
         private bool isRes = false;
         public frmPayment(bool isResevation)
         {
             InitializeComponent();
-            base.au = this.lblMessage;
+            base.lblStatus = this.lblMessage;
             isRes = isResevation;
             lblFirstPayment.Visible = isRes;
         }
