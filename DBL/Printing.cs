@@ -11,7 +11,7 @@ namespace DBL
     public abstract class PrintTable : rptStruct
     {
         public DataGridView dg { get; set; }
-        public int Raping_Column_INX { get; set; } = -1;
+        public int Wrapping_Column_INX { get; set; } = -1;
     }
 }
 
@@ -111,7 +111,7 @@ namespace DBL.Printing
             List<DataGridViewRow> rows = dg.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
             float total = cols.Sum(c => c.Width);
             w = cols.Select(c => c.Width * Roll.Width / total).ToArray();
-            wrap = cols.Select(c => c.Index == Raping_Column_INX).ToArray();
+            wrap = cols.Select(c => c.Index == Wrapping_Column_INX).ToArray();
             List<string> head = new List<string>();
             if (!string.IsNullOrEmpty(MCNO)) head.Add((E ? "Till : " : "الصندوق : ") + MCNO);
             if (!string.IsNullOrEmpty(ShiftNO)) head.Add((E ? "Shift : " : "الشفت : ") + ShiftNO);
@@ -160,7 +160,7 @@ namespace DBL.Printing
             });
         }
 
-        /// <summary>Only the Raping_Column_INX column wraps; the others keep to one line.</summary>
+        /// <summary>Only the Wrapping_Column_INX column wraps; the others keep to one line.</summary>
         float RowHeight(Graphics g, List<string> cells, Font f)
         {
             float h = f.GetHeight(g);

@@ -141,7 +141,7 @@ namespace GUIPOS.Tests
             dg.Columns["Hidden"].Visible = false;
             for (int i = 1; i <= 150; i++)
                 dg.Rows.Add("صنف رقم " + i + " باسم طويل يلتف على أكثر من سطر", i, "");
-            rptStruct rpt = new rptThermalTemplate { dg = dg, ReportTitle = "R" + name, ReportPeriod = " التاريخ : 2024/01/05", Raping_Column_INX = 0 };
+            rptStruct rpt = new rptThermalTemplate { dg = dg, ReportTitle = "R" + name, ReportPeriod = " التاريخ : 2024/01/05", Wrapping_Column_INX = 0 };
             rpt.MCNO = "1";
             rpt.isTableReport = true;
             rpt.SummaryLines = new List<TablePrinting.SummaryLine> { new TablePrinting.SummaryLine { Line = "الصافي : 100.00", fnt = new System.Drawing.Font("Times New Roman", 12) } };

@@ -81,7 +81,7 @@ namespace GUIPOS.GUI.Reports
             // stay empty, and the title keeps only the form text and machine value.
             report.ReportTitle = this.Text + " " + strCasherNo + " " + cSingletone.MCNO;
             report.ReportPeriod = " " + strDate + "  : " + lblDate.Text;
-            ((PrintTable)report).Raping_Column_INX = 0;
+            ((PrintTable)report).Wrapping_Column_INX = 0;
             report.Print();
 
         }

@@ -92,7 +92,7 @@ namespace GUIPOS.GUI.Reports
                 dg = dtResult,
                 ReportTitle = Text + " " + strMCNO + " " + cSingletone.MCNO,
                 ReportPeriod = " " + strDate + "  : " + lblDate.Text,
-                Raping_Column_INX = 0
+                Wrapping_Column_INX = 0
             };
             rpt.Print();
         }
