@@ -366,15 +366,15 @@ namespace GUIPOS
                             //خطا باحتساب المبلغ عندما تكون الفاتورة بالسالب
                             if (OUTTOTAL < 0)
                                 OUTTOTAL *= -1;
-                            Entity.PROMO.PROAdvPayment ol = new DAL.PROMO.PROAdvPayment().Find_Promo(OUTTOTAL);
+                            Entity.PROMO.PROAdvPayment advPromo = new DAL.PROMO.PROAdvPayment().Find_Promo(OUTTOTAL);
                             // A customer discount row is written only when a matching promotion
                             // exists (ID > 0). It is tied to this voucher through TrID.
-                            if (ol != null && ol.ID > 0)
+                            if (advPromo != null && advPromo.ID > 0)
                                 new DAL.PROMO.PROAdvPayCustomers().FSave(new Entity.PROMO.PROAdvPayCustomers()
                                 {
                                     CustomerID = this.hdObj.Customer_ID,
-                                    PROID = ol.ID,
-                                    PROPER = ol.DiscountPerc,
+                                    PROID = advPromo.ID,
+                                    PROPER = advPromo.DiscountPerc,
                                     TrID = this.hdObj.Transaction_ID,
                                     ProStatus = true
                                 });
@@ -580,19 +580,19 @@ namespace GUIPOS
             // The balance is reset first, so a failed lookup does not leave the previous
             // customer's figure.
             AccountBalance = 0;
-            cAccounts A = new DAL.Accounting.Accounts().getAccount(Acc_ID);
+            cAccounts account = new DAL.Accounting.Accounts().getAccount(Acc_ID);
             pnlAccountBalance.Visible = true;
             cReports acctreeDAL = new cReports();
 
             // A customer ID of 0 gives the balance of the whole account. Any other ID gives that
             // customer's balance within the account.
             if (CustID == 0)
-                AccountBalance = acctreeDAL.getBalance(A, global::DBL.AppSetting.ACCSYSTEM, cSingletone.issyear, ToDat);
+                AccountBalance = acctreeDAL.getBalance(account, global::DBL.AppSetting.ACCSYSTEM, cSingletone.issyear, ToDat);
             else
-                AccountBalance = acctreeDAL.getBalance(A, CustID, global::DBL.AppSetting.ACCSYSTEM, cSingletone.issyear, ToDat);
+                AccountBalance = acctreeDAL.getBalance(account, CustID, global::DBL.AppSetting.ACCSYSTEM, cSingletone.issyear, ToDat);
 
             // char.Parse throws unless Account_State is exactly one character.
-            this.AccountState = char.Parse(A.Account_State);
+            this.AccountState = char.Parse(account.Account_State);
             global::DBL.CurrancyTools.setCurrSymbole();
             this.lblBalanceState.Text = global::DBL.Tools.Accounting.getBalanceDesc('-', AccountBalance);
             // The box always shows the magnitude, and the sign is carried by the state label. A

@@ -41,29 +41,29 @@ namespace GUIPOS.GUI
         {
             DAL.Restaurants.Worker WDAL = new DAL.Restaurants.Worker();
             Drivers = WDAL.listWorker(2);
-            foreach (Worker b in Drivers)
+            foreach (Worker driver in Drivers)
             {
-                Button B = new Button();
+                Button btnDriver = new Button();
 
                 if (cSingletone.Lang == 'E')
-                    B.Text = b.Worker_Name_En;
+                    btnDriver.Text = driver.Worker_Name_En;
                 else
-                    B.Text = b.Worker_Name_Ar;
+                    btnDriver.Text = driver.Worker_Name_Ar;
 
                 // Btn_Click reads the driver back from the Tag.
-                B.Tag = b;
-                B.Click += new EventHandler(Btn_Click);
-                B.BackColor = this.BackColor;
-                B.FlatStyle = FlatStyle.Flat;
-                pnlDrivers.Controls.Add(B);
+                btnDriver.Tag = driver;
+                btnDriver.Click += new EventHandler(Btn_Click);
+                btnDriver.BackColor = this.BackColor;
+                btnDriver.FlatStyle = FlatStyle.Flat;
+                pnlDrivers.Controls.Add(btnDriver);
             }
         }
 
         private void Btn_Click(object sender, EventArgs e)
         {
 
-            Button B = (Button)sender;
-            ActWorker = (Worker)B.Tag;
+            Button btnDriver = (Button)sender;
+            ActWorker = (Worker)btnDriver.Tag;
             lblDriverName.Text = ActWorker.Worker_Name_Ar;
             RepList = RepDAL.ListWorkerInvoice(cSingletone.CurrDate, ActWorker.Worker_ID, false);
             dgList.DataSource = RepList;

@@ -182,12 +182,12 @@ namespace GUIPOS.GUI
         {
             foreach (TransactionDT itm in new DAL.Items().List())
             {
-                Button B = new Button();
-                B.Text = cSingletone.Lang == 'E' ? itm.ItemDescription_En : itm.ItemDescription;
-                B.Tag = itm.Item_ID;
-                B.Size = new Size(110, 60);
-                B.Click += new EventHandler(Item_Click);
-                pnlItems.Controls.Add(B);
+                Button btnItem = new Button();
+                btnItem.Text = cSingletone.Lang == 'E' ? itm.ItemDescription_En : itm.ItemDescription;
+                btnItem.Tag = itm.Item_ID;
+                btnItem.Size = new Size(110, 60);
+                btnItem.Click += new EventHandler(Item_Click);
+                pnlItems.Controls.Add(btnItem);
             }
             GUIPOS.Theme.ThemeManager.Apply(pnlItems.Controls);
         }

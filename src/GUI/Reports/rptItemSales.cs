@@ -165,14 +165,10 @@ namespace GUIPOS.GUI.Reports
         private List<DAL.ItemSales> SumListByCode(List<DAL.ItemSales> lst)
         {
             List<DAL.ItemSales> result = new List<DAL.ItemSales>();
-            List<string> codes = (from x in lst.Select(x => x.ITMCODE).Distinct()
-                                  select x).ToList();
+            List<string> codes = lst.Select(x => x.ITMCODE).Distinct().ToList();
             foreach (string code in codes)
             {
-                List<DAL.ItemSales> sameCode = lst.FindAll(delegate (DAL.ItemSales xw)
-                {
-                    return xw.ITMCODE == code;
-                });
+                List<DAL.ItemSales> sameCode = lst.FindAll(x => x.ITMCODE == code);
                 DAL.ItemSales total = new DAL.ItemSales
                 {
                     ITMCODE = sameCode[0].ITMCODE,
